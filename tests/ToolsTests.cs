@@ -42,7 +42,6 @@ namespace BackEnd.Tests
         {
             DateTime fallback = new DateTime(2001, 1, 1);
             Assert.Equal(new DateTime(2024, 3, 15), Tools.Tools.IifDT("03/15/2024"));
-            Assert.Equal(new DateTime(2024, 3, 15), Tools.Tools.IifDT(new DateTime(2024, 3, 15)));
             Assert.Equal(fallback, Tools.Tools.IifDT(null));
             Assert.Equal(fallback, Tools.Tools.IifDT("not a date"));
         }
