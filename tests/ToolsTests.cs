@@ -22,6 +22,7 @@ namespace BackEnd.Tests
             Assert.Equal(7, Tools.Tools.IifInt((object)7.0));
             Assert.Equal(0d, Tools.Tools.IifDbl((object)null));
             Assert.Equal(0d, Tools.Tools.IifDbl((string)null));
+            Assert.Equal(0d, Tools.Tools.IifDbl(string.Empty));
             Assert.Equal(2.5, Tools.Tools.IifDbl("2.5"));
             Assert.Equal(2.5, Tools.Tools.IifDbl((object)2.5f));
             Assert.Equal(string.Empty, Tools.Tools.IifStr(null));
@@ -33,7 +34,7 @@ namespace BackEnd.Tests
         {
             Assert.Throws<FormatException>(() => Tools.Tools.IifInt("abc"));
             Assert.Throws<FormatException>(() => Tools.Tools.IifInt((object)"abc"));
-            Assert.Throws<FormatException>(() => Tools.Tools.IifDbl(string.Empty));
+            Assert.Throws<FormatException>(() => Tools.Tools.IifDbl("abc"));
             Assert.Throws<FormatException>(() => Tools.Tools.IifDbl((object)"abc"));
         }
 

@@ -45,7 +45,7 @@ namespace Tools
         public static double IifDbl(string obj)
         {
             
-            if (obj != null)
+            if (obj != null && obj != string.Empty)
             {
                 return Convert.ToDouble(obj);
             }
