@@ -12,7 +12,7 @@ namespace Utils
         /// <summary>
         /// Member
         /// </summary>
-        private const string CD = "UserId";
+        private const string USER_ID = "UserId";
         /// <summary>
         /// Session key names; two pages using the same name share one slot, and renaming a key
         /// makes values stored under the old name unreadable.
@@ -87,18 +87,18 @@ namespace Utils
         {
             get
             {
-                if (null == HttpContext.Current.Session[CD])
+                if (null == HttpContext.Current.Session[USER_ID])
                 {
                     return string.Empty;
                 }
                 else
                 {
-                    return HttpContext.Current.Session[CD].ToString();
+                    return HttpContext.Current.Session[USER_ID].ToString();
                 }
             }
             set
             {
-                HttpContext.Current.Session[CD] = value;
+                HttpContext.Current.Session[USER_ID] = value;
             }
         }
 
