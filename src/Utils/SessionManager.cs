@@ -21,7 +21,7 @@ namespace Utils
         private const string ACCESS_LEVEL = "AccessLevel";
         private const string SCHEMA = "Schema";
         private const string SITE_CODE = "SiteCode";
-        private const string PAYOR_NANE = "PayorName";
+        private const string PAYOR_NAME = "PayorName";
         private const string CACHING = "Caching";
         private const string CLIENT_KEY = "ClientKey";
         private const string USER_GRP_CD = "CorporateCode"; 
@@ -204,18 +204,18 @@ namespace Utils
         {
             get
             {
-                if (null == HttpContext.Current.Session[PAYOR_NANE])
+                if (null == HttpContext.Current.Session[PAYOR_NAME])
                 {
                     return string.Empty;
                 }
                 else
                 {
-                    return HttpContext.Current.Session[PAYOR_NANE].ToString();
+                    return HttpContext.Current.Session[PAYOR_NAME].ToString();
                 }
             }
             set
             {
-                HttpContext.Current.Session[PAYOR_NANE] = value;
+                HttpContext.Current.Session[PAYOR_NAME] = value;
             }
         }
 
