@@ -26,7 +26,7 @@ namespace Tools
 
             if (obj != string.Empty)
             {
-                if ((obj) != null)
+                if (obj != null)
                 {
                     return Convert.ToInt32(obj);
                 }
